@@ -44,7 +44,7 @@ public class GoogleMobileAdsScript : MonoBehaviour
 
 	public static bool ShowInterstitial(Action<bool> callback)
 	{
-		// The callback is kept in one static field, so a second call before an ad opens replaces
+		// The callback is kept in one static field, so a second call before an ad closes replaces
 		// the first caller's callback.
 		show = callback;
 		// RequestInterstitial must run first, or interstitial is still null here.
@@ -92,14 +92,11 @@ public class GoogleMobileAdsScript : MonoBehaviour
 	{
 		string adUnitId = "YOUR_REWARDED_VIDEO_AD_UNIT_ID";
 
-		// RewardBasedVideoAd.Instance is one shared object, so LoadAd below runs even when a video
-		// is already loaded.
 		if (rewardBasedVideo == null || !rewardBasedVideo.IsLoaded ()) {
 			rewardBasedVideo = RewardBasedVideoAd.Instance;
-
+			AdRequest request = new AdRequest.Builder().Build();
+			rewardBasedVideo.LoadAd(request,adUnitId);
 		}
-		AdRequest request = new AdRequest.Builder().Build();
-		rewardBasedVideo.LoadAd(request,adUnitId);
 	}
 
 	public static bool ShowVideo ()
@@ -154,16 +151,13 @@ public class GoogleMobileAdsScript : MonoBehaviour
 	//cb mỗi lần show popup
 	public static void HandleInterstitialOpened(object sender, EventArgs args)
 	{
-
-		// The game is told to continue when the interstitial opens, not when it closes, so it
-		// resumes behind the ad.
 		print("Interstitial: Đã show");   
-		show.Invoke(true);
 	}
 	//cb khi popup dc đóng lại
 	public static void HandleInterstitialClosed(object sender, EventArgs args)
 	{		
 		print("Interstitial: Đã đóng");      
+		show.Invoke(true);
 	}
 	//callback khi có action vào ứng dụng
 	public static void HandleInterstitialLeftApplication(object sender, EventArgs args)
