@@ -126,9 +126,13 @@ public class GoogleMobileAdsScript : MonoBehaviour
 		string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
 
 		// A loaded interstitial is kept; any other state gets a new ad with fresh handlers, so
-		// handlers are never added twice to one instance.
+		// handlers are never added twice to one instance. The old ad is destroyed first.
 		if (interstitial == null || !interstitial.IsLoaded ()) 
 		{
+			if (interstitial != null)
+			{
+				interstitial.Destroy();
+			}
 			interstitial = new InterstitialAd (adUnitId);
 			interstitial.OnAdLoaded += HandleInterstitialLoaded;
 			interstitial.OnAdFailedToLoad += HandleInterstitialFailedToLoad;

@@ -116,6 +116,12 @@ namespace GoogleMobileAds.Api
 				OnAdClosed?.Invoke(this, EventArgs.Empty);
 			}
 		}
+
+		public void Destroy()
+		{
+			loaded = false;
+			Debug.Log("Interstitial " + adUnitId + ": destroyed");
+		}
 	}
 
 	public class RewardBasedVideoAd
