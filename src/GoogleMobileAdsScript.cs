@@ -12,7 +12,7 @@ public class GoogleMobileAdsScript : MonoBehaviour
 	public static InterstitialAd interstitial;
 	public static RewardBasedVideoAd rewardBasedVideo;
 
-	static Action<bool> show;
+	static Action<bool> showCallback;
 
 	//tạo banner 1 lần, bannner sẽ dc tạo theo chế độ loadads on screen ngay hiện tại
 	public static void CreateBanner()
@@ -46,7 +46,7 @@ public class GoogleMobileAdsScript : MonoBehaviour
 	{
 		// The callback is kept in one static field, so a second call before an ad closes replaces
 		// the first caller's callback.
-		show = callback;
+		showCallback = callback;
 		// RequestInterstitial must run first, or interstitial is still null here.
 		if (interstitial.IsLoaded())
 		{
@@ -62,7 +62,7 @@ public class GoogleMobileAdsScript : MonoBehaviour
 		}
 		// Neither network had an ad ready, so the callback runs at once with true and the game
 		// continues without waiting for an ad.
-		show.Invoke(true);
+		showCallback.Invoke(true);
 		return false;
 	}
 
@@ -74,15 +74,15 @@ public class GoogleMobileAdsScript : MonoBehaviour
 		{
 		case ShowResult.Finished:
 			Debug.Log ("Ad Finished. Rewarding player...");
-			show.Invoke (true);
+			showCallback.Invoke (true);
 			break;
 		case ShowResult.Skipped:
 			Debug.Log ("Ad skipped. Son, I am dissapointed in you");
-			show.Invoke (true);
+			showCallback.Invoke (true);
 			break;
 		case ShowResult.Failed:
 			Debug.Log ("I swear this has never happened to me before");
-			show.Invoke (true);
+			showCallback.Invoke (true);
 			break;
 		}
 	}
@@ -161,7 +161,7 @@ public class GoogleMobileAdsScript : MonoBehaviour
 	public static void HandleInterstitialClosed(object sender, EventArgs args)
 	{		
 		print("Interstitial: Đã đóng");      
-		show.Invoke(true);
+		showCallback.Invoke(true);
 	}
 	//callback khi có action vào ứng dụng
 	public static void HandleInterstitialLeftApplication(object sender, EventArgs args)
