@@ -56,7 +56,7 @@ public class GoogleMobileAdsScript : MonoBehaviour
 		else if (Advertisement.IsReady("video"))
 		{
 			var options = new ShowOptions();
-			options.resultCallback = AdCallbackhandler;
+			options.resultCallback = AdCallbackHandler;
 			Advertisement.Show ("video", options);
 			return true;
 		}
@@ -66,7 +66,7 @@ public class GoogleMobileAdsScript : MonoBehaviour
 		return false;
 	}
 
-	static void AdCallbackhandler(ShowResult result)
+	static void AdCallbackHandler(ShowResult result)
 	{
 		// Finished, Skipped and Failed all pass true, so the game continues whatever happened to
 		// the video.
