@@ -118,7 +118,7 @@ public class GoogleMobileAdsScript : MonoBehaviour
 		string adUnitId = "YOUR_BANNER_AD_UNIT_ID";
 
 		bannerView = new	BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
-		bannerView.LoadAd(createAdRequest());
+		bannerView.LoadAd(CreateAdRequest());
 	}
 	//request intersittal
 	public static void RequestInterstitial()
@@ -139,7 +139,7 @@ public class GoogleMobileAdsScript : MonoBehaviour
 			interstitial.OnAdOpening += HandleInterstitialOpened;
 			interstitial.OnAdClosed += HandleInterstitialClosed;
 			interstitial.OnAdLeavingApplication += HandleInterstitialLeftApplication;
-			interstitial.LoadAd(createAdRequest());
+			interstitial.LoadAd(CreateAdRequest());
 		}
 	}
 	public static void HandleInterstitialLoaded(object sender, EventArgs args)
@@ -168,7 +168,7 @@ public class GoogleMobileAdsScript : MonoBehaviour
 	{
 		print("Interstitial: Rời khỏi ứng dụng");      
 	}
-	private static AdRequest createAdRequest()
+	private static AdRequest CreateAdRequest()
 	{
 		return new AdRequest.Builder()
 
